@@ -33,10 +33,8 @@ public class H_PositionCycler : MonoBehaviour
 		delta = ((leftPos * (1.0f - amp)) + (rightPos * amp)) - offset;
 		// Only x is replaced; y and z keep their current values.
 		Vector3 tempVar = transform.position;
-		float tempVar2;
-		tempVar.x = tempVar2 = delta;
-		Vector3 tempVar3;
-		transform.position = tempVar3 = tempVar;
+		tempVar.x = delta;
+		transform.position = tempVar;
 	}
 
     public virtual void Main()

@@ -35,10 +35,8 @@ public class H_PositionZ : MonoBehaviour
 		delta = ((leftPos * (1.0f - amp)) + (rightPos * amp)) - offset;
 		// Only z is replaced; x and y keep their current values.
 		Vector3 tempVar = transform.position;
-		float tempVar2;
-		tempVar.z = tempVar2 = delta;
-		Vector3 tempVar3;
-		transform.position = tempVar3 = tempVar;
+		tempVar.z = delta;
+		transform.position = tempVar;
 	}
 
     public virtual void Main()

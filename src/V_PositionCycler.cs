@@ -26,10 +26,8 @@ public class V_PositionCycler : MonoBehaviour
 		float amp = (Mathf.Cos((Time.time + waveOffset) * speed * 2 * Mathf.PI) * 0.5f) + 0.5f; // amplitude entre 0 et 1 selon le temps
 		float delta = (upPos * amp) + (downPos * (1.0f - amp)); // hauteur de deplacement
 		Vector3 tempVar = transform.position;
-		float tempVar2;
-		tempVar.y = tempVar2 = delta;
-		Vector3 tempVar3;
-		transform.position = tempVar3 = tempVar;
+		tempVar.y = delta;
+		transform.position = tempVar;
 	}
 
     public virtual void Main()
