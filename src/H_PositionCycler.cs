@@ -32,9 +32,9 @@ public class H_PositionCycler : MonoBehaviour
 		//We use this amplitude to transition between two points smoothly via a lerp
 		delta = ((leftPos * (1.0f - amp)) + (rightPos * amp)) - offset;
 		// Only x is replaced; y and z keep their current values.
-		Vector3 tempVar = transform.position;
-		tempVar.x = delta;
-		transform.position = tempVar;
+		Vector3 position = transform.position;
+		position.x = delta;
+		transform.position = position;
 	}
 
     public virtual void Main()

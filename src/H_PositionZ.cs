@@ -34,9 +34,9 @@ public class H_PositionZ : MonoBehaviour
 		//We use this amplitude to transition between two points smoothly via a lerp
 		delta = ((leftPos * (1.0f - amp)) + (rightPos * amp)) - offset;
 		// Only z is replaced; x and y keep their current values.
-		Vector3 tempVar = transform.position;
-		tempVar.z = delta;
-		transform.position = tempVar;
+		Vector3 position = transform.position;
+		position.z = delta;
+		transform.position = position;
 	}
 
     public virtual void Main()

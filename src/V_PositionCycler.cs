@@ -25,9 +25,9 @@ public class V_PositionCycler : MonoBehaviour
 		// Amp 1 puts the platform at upPos. A period is 1/speed seconds.
 		float amp = (Mathf.Cos((Time.time + waveOffset) * speed * 2 * Mathf.PI) * 0.5f) + 0.5f; // amplitude entre 0 et 1 selon le temps
 		float delta = (upPos * amp) + (downPos * (1.0f - amp)); // hauteur de deplacement
-		Vector3 tempVar = transform.position;
-		tempVar.y = delta;
-		transform.position = tempVar;
+		Vector3 position = transform.position;
+		position.y = delta;
+		transform.position = position;
 	}
 
     public virtual void Main()
